@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Generic;
+using System.Xml;
+using Contracts.Databases;
+using Contracts.Data;
+using Contracts.IO;
+using Contracts;
+
+namespace SynergyServerScripting.Reports
+{
+    /// <summary>
+    /// This is a file resolver that allows XSLT to have access to the impersonatin user files
+    /// </summary>
+    internal class ReportXSLTResolver : XmlUrlResolver, IDisposable
+    {
+        private ILogger _logger;
+        private List<string> _temp_files = new List<string>();
+
+        public ReportXSLTResolver(ILogger logger)
+        {
+            this._logger = logger;
+        }
+
+        public void Dispose()
+        {
+            foreach (string file in this._temp_files)
+            {
+                try
+                {
+                    if (Contracts.IO.File.Exists(file))
+                    {
+                        Contracts.IO.File.Delete(file, false);
+                    }
+                }
+                catch { }
+            }
+        }
+
+        public override Uri ResolveUri(Uri baseUri, string relativeUri)
+        {
+            using (IDatabase db = Entities.Databases.Create())
+            {
+                Uri uri2 = base.ResolveUri(baseUri, relativeUri);
+                if (uri2.IsFile)
+                {
+                    if (!Contracts.IO.File.Exists(Contracts.General.GetPathWithQueryAndFragment(uri2)))
+                    {
+                        string path2 = Contracts.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, relativeUri);
+                        if (Contracts.IO.File.Exists(path2))
+                        {
+                            return new Uri("file://" + path2, UriKind.Absolute);
+                        }
+                    }
+                    else
+                    {
+                        return base.ResolveUri(baseUri, relativeUri);
+                    }
+                }
+
+                try
+                {
+                    if (uri2.Scheme.ToLower() != "synergy12d")
+                    {
+                        return uri2; // other kind of incorrect uri
+                    }
+
+                    string file_name = Contracts.IO.Path.GetFileName(Contracts.General.GetPathWithQueryAndFragment(uri2));
+                    FoundFolderResult found_folder = Entities.Folder.GetFolderIDFromURIPath(uri2.ToString(), null, db);
+                    if (!found_folder.success)
+                    {
+                        _logger.LogMessage("Unable to resolve uri " + file_name, LogLevel.Info);
+                        return uri2;
+                    }
+
+                    EntityID folder_id = found_folder.folder_id;
+                    EntityID file_id = Entities.File.GetFileID(file_name, folder_id, db);
+                    if (file_id == null)
+                    {
+                        _logger.LogMessage("Unable to find file " + file_name, LogLevel.Info);
+                        return uri2;
+                    }
+                    string path = Entities.FileStore.RetrieveTempFileFromStore(file_id, db);
+                    _temp_files.Add(path);
+                    return new Uri(Uri.UriSchemeFile + "://" + path, UriKind.Absolute);
+                }
+                catch (Exception ex)
+                {
+                    _logger.LogMessage("Error attempting to resolve xml reference, " + ex.Message, LogLevel.Error);
+                    return uri2; // other kind of incorrect uri
+                }
+            }
+        }
+    }
+}

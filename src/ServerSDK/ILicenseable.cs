@@ -1,0 +1,9 @@
+using System;
+
+namespace SynergyServerScripting
+{
+    public interface ILicenseable
+    {
+        Guid GetGuid();
+    }
+}

@@ -1,0 +1,7 @@
+namespace SynergyServerScripting
+{
+	public interface IReportCategoriser
+	{
+		string Category { get; }
+	}
+}
