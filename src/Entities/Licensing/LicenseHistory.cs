@@ -1,8 +1,6 @@
 using Contracts;
 using Contracts.Data;
 using Contracts.Databases;
-using SynergyServer;
-using SynergyServer.Support;
 using System;
 using System.Collections.Generic;
 using System.Reflection;

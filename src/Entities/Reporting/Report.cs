@@ -2,10 +2,6 @@ using Contracts;
 using Contracts.Data;
 using Contracts.Databases;
 using Contracts.Expressions.Properties;
-using Contracts.Security;
-using SynergyServer;
-using SynergyServer.ExtensionService;
-using SynergyServer.Support;
 using System;
 using System.Reflection;
 

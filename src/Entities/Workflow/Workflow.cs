@@ -1,11 +1,7 @@
 using Contracts;
 using Contracts.Data;
 using Contracts.Databases;
-using Contracts.Expressions;
 using Contracts.Expressions.Properties;
-using Contracts.Security;
-using SynergyServer;
-using SynergyServer.Support;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,6 +1,5 @@
 using System;
 
-using System.Activities;
 
 using Contracts;
 using Contracts.Data;

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Contracts.Data;
-using Contracts.MimeTypes;
-using Contracts.Exceptions;
 using Contracts.Databases;
 using Contracts;
 

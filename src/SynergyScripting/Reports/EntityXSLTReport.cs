@@ -14,7 +14,7 @@ using SynergyServerScripting.Entities;
 
 namespace SynergyServerScripting.Reports
 {
-    public abstract class EntityXSLTReport : IEntityReport
+    public abstract class EntityXSLTReport : IEntityReport, ILogger
     {
         #region Private Parameters
         private EntityType _entity_type;

@@ -14,7 +14,7 @@ using SynergyServerScripting.Entities;
 
 namespace SynergyServerScripting.Reports
 {
-    public abstract class GlobalXSLTReport : IReport
+    public abstract class GlobalXSLTReport : IReport, ILogger
     {
         #region Constructor
         public GlobalXSLTReport(SimpleReportType type)

@@ -1,7 +1,6 @@
 using System;
 using SynergyServerScripting.Entities;
 using System.Reflection;
-using Contracts.Services;
 using Contracts.IO;
 
 

@@ -1,6 +1,5 @@
 using Contracts.Data;
 using Contracts.Databases;
-using Contracts.Services;
 using SynergyServerScripting.Entities;
 using System;
 using System.Collections.Generic;

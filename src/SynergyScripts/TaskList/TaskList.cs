@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Contracts.Data;
 using Contracts.Databases;
-using Contracts.Security.Auth;
-using Contracts.Security.Access;
 
 namespace SynergyServerScripting.Entities
 {

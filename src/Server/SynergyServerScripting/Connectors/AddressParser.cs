@@ -56,7 +56,7 @@ namespace SynergyServerScripting.Connectors
                 for (int idx = 0; idx < components_count; ++idx)
                 {
                     LinkedListNode<string> local_current_node = current_node;
-                    tasks[idx] = Task.Factory.StartNew(() =>
+                    tasks[idx] = System.Threading.Tasks.Task.Factory.StartNew(() =>
                     {
                         return GetLocality(local_current_node, known_localities, cts.Token);
                     }).ContinueWith((l) =>
@@ -72,7 +72,7 @@ namespace SynergyServerScripting.Connectors
                     current_node = current_node.Next;
                 }
 
-                Task.WaitAll(tasks);
+                System.Threading.Tasks.Task.WaitAll(tasks);
 
                 // Finds where the result has been successfully parsed
                 int success_idx = Array.FindIndex(tasks, t => t.Result != null);

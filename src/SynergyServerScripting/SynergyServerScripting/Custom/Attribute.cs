@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Activities;
 using Contracts.Databases;
 
 namespace SynergyServerScripting

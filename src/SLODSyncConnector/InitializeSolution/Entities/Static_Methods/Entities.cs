@@ -5,7 +5,6 @@ using Contracts.Data;
 using Contracts.Databases;
 using Contracts.ServiceContracts;
 using System.Reflection;
-using SynergyServer.Init;
 
 namespace SynergyServerScripting.Entities {
 	[Obfuscation(Exclude = true, ApplyToMembers = true)]
