@@ -1,0 +1,47 @@
+// Stand-in for the Synergy server's ServerManager and ScriptManager: settings kept in the database,
+// and the server log (the console, kept for a caller to read).
+using System;
+using Contracts.Data;
+using Contracts.Databases;
+using SynergyServerScripting;
+
+namespace SynergyServer
+{
+    public static class ServerManager
+    {
+        [ScriptableMethod]
+        public static string GetSetting(string name)
+        {
+            using (var db = Databases.DBConnection.Create())
+            {
+                var cmd = db.CreateCommand("SELECT Value FROM Setting WHERE Name = ?");
+                cmd.AddParameter("?", name);
+                return cmd.ExecuteScalar() as string;
+            }
+        }
+
+        [ScriptableMethod]
+        public static void SetSetting(string name, string value, IDatabase db)
+        {
+            var cmd = db.CreateCommand("INSERT OR REPLACE INTO Setting (Name, Value) VALUES (?, ?)");
+            cmd.AddParameter("?", name);
+            cmd.AddParameter("?", value);
+            cmd.ExecuteNonQuery();
+        }
+
+        [ScriptableMethod]
+        public static void LogMessage(string log_message, LogLevel level)
+        {
+            ServerHost.WriteLog(level + ": " + log_message);
+        }
+    }
+
+    public static class ScriptManager
+    {
+        [ScriptableMethod]
+        public static void LogTaskMessage(Guid task_id, string message, ServerTaskLogLevel log_level)
+        {
+            ServerHost.WriteLog(log_level + ": task " + task_id + ": " + message);
+        }
+    }
+}
