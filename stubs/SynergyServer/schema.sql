@@ -3,3 +3,5 @@
 CREATE TABLE ScriptedTask (TaskID BLOB, LastRun DATETIME);
 CREATE TABLE ExtensionData (FieldName TEXT, FieldData TEXT, ExtensionGUID BLOB);
 CREATE TABLE Setting (Name TEXT PRIMARY KEY, Value TEXT);
+CREATE TABLE Attribute (AttributeID INTEGER PRIMARY KEY, Name TEXT);
+CREATE TABLE ProjectAttributeValue (ProjectID INTEGER, AttributeID INTEGER, Value);

@@ -3,13 +3,14 @@ using System.Activities;
 using System.Collections.Generic;
 using Contracts.Data;
 using Contracts.Databases;
+using SynergyServer;
 using SynergyServerScripting.Custom.Entities.Workflow.Attribute;
 using SynergyServerScripting.Workflows;
 using Xunit;
 
 namespace SynergyServerScripting.Tests
 {
-    public class WorkflowTests
+    public class WorkflowTests : ServerTest
     {
         private static InArgument<AttributeInfo> Value(AttributeValue value)
         {
@@ -84,6 +85,31 @@ namespace SynergyServerScripting.Tests
             condition.result = null;
             Assert.False(condition.Check(null, null, null, true, null, out passed, out error));
             Assert.Equal("no folder", error);
+        }
+    
+        private class NotifyActivity : ActivityInstance
+        {
+            public NotifyActivity() : base(Guid.NewGuid())
+            {
+            }
+
+            public override bool Perform(Workflow workflow_definition, IWorkflowInstanceDetails details, Dictionary<string, ScriptInput> script_inputs, EntityID performer_id, IDatabase db, out string error)
+            {
+                Log(workflow_definition, "notified " + script_inputs.Count + " users", LogLevel.Error);
+                error = null;
+                return true;
+            }
+
+            public override List<ScriptInput> GetInputs() { return new List<ScriptInput>(); }
+            public override WorkflowActivityInfo GetGeneralInfo() { return new WorkflowActivityInfo() { activity_name = "Notify" }; }
+        }
+
+        [Fact]
+        public void AnActivityLogsThroughTheServer()
+        {
+            string error;
+            Assert.True(new NotifyActivity().Perform(new Workflow() { workflow_name = "Approval" }, null, new Dictionary<string, ScriptInput>(), null, null, out error));
+            Assert.Equal(new[] { "Error: Performing workflow activity Notify in workflow Approval - notified 0 users" }, ServerHost.Log);
         }
     }
 }
