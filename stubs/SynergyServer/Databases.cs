@@ -41,6 +41,19 @@ namespace Databases
             return new DBConnection(conn_str, false);
         }
 
+        /// <summary>
+        /// A command on the database with its `?` parameters bound in order
+        /// </summary>
+        internal static DBCommand Command(IDatabase db, string sql, params object[] args)
+        {
+            var cmd = (DBCommand)db.CreateCommand(sql);
+            foreach (object arg in args)
+            {
+                cmd.AddParameter("?", arg);
+            }
+            return cmd;
+        }
+
         public IDatabaseCommand CreateCommand(string sql)
         {
             return new DBCommand(new SqliteCommand(sql, _connection, _transaction));

@@ -57,6 +57,7 @@ namespace SynergyServer
 
             string general_storage = Path.Combine(data_folder, "GeneralStorage");
             Directory.CreateDirectory(general_storage);
+            Directory.CreateDirectory(Path.Combine(data_folder, "store"));
             using (var schema = new StreamReader(typeof(ServerHost).Assembly.GetManifestResourceStream("schema.sql")))
             {
                 using (var db = Databases.DBConnection.Create())

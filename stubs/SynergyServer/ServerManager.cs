@@ -3,6 +3,7 @@
 using System;
 using Contracts.Data;
 using Contracts.Databases;
+using Databases;
 using SynergyServerScripting;
 
 namespace SynergyServer
@@ -12,21 +13,16 @@ namespace SynergyServer
         [ScriptableMethod]
         public static string GetSetting(string name)
         {
-            using (var db = Databases.DBConnection.Create())
+            using (var db = DBConnection.Create())
             {
-                var cmd = db.CreateCommand("SELECT Value FROM Setting WHERE Name = ?");
-                cmd.AddParameter("?", name);
-                return cmd.ExecuteScalar() as string;
+                return DBConnection.Command(db, "SELECT Value FROM Setting WHERE Name = ?", name).ExecuteScalar() as string;
             }
         }
 
         [ScriptableMethod]
         public static void SetSetting(string name, string value, IDatabase db)
         {
-            var cmd = db.CreateCommand("INSERT OR REPLACE INTO Setting (Name, Value) VALUES (?, ?)");
-            cmd.AddParameter("?", name);
-            cmd.AddParameter("?", value);
-            cmd.ExecuteNonQuery();
+            DBConnection.Command(db, "INSERT OR REPLACE INTO Setting (Name, Value) VALUES (?, ?)", name, value).ExecuteNonQuery();
         }
 
         [ScriptableMethod]

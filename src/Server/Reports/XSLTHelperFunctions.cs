@@ -151,7 +151,7 @@ namespace SynergyServerScripting.Reports
                     {
                         ms.CopyTo(ms1);
 
-                        string img_data = Convert.ToBase64String(ms1.GetBuffer());
+                        string img_data = Convert.ToBase64String(ms1.ToArray());
 
                         return String.Format("<IMG width=\"{0}%\" src=\"data:image/jpg;base64,{1}\"/>", size * 100, img_data);
                     }
