@@ -68,14 +68,11 @@ namespace Contracts.Data
 
     public class PrimitiveScriptInput : ScriptInput
     {
-        public PrimitiveScriptInputType type;
-
         public PrimitiveScriptInput(string name, string description, bool is_optional, PrimitiveScriptInputType type)
         {
             this.name = name;
             this.description = description;
             this.is_optional = is_optional;
-            this.type = type;
         }
     }
 
