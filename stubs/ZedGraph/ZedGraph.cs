@@ -61,9 +61,7 @@ namespace ZedGraph
     public abstract class CurveItem
     {
         public string Label { get; set; }
-        public double[] X { get; set; }
         public double[] Y { get; set; }
-        public Color Color { get; set; }
     }
 
     public class BarItem : CurveItem
@@ -92,17 +90,17 @@ namespace ZedGraph
 
         public BarItem AddBar(string label, double[] x, double[] y, Color color)
         {
-            return Add(new BarItem(), label, x, y, color);
+            return Add(new BarItem(), label, y);
         }
 
         public LineItem AddCurve(string label, double[] x, double[] y, Color color)
         {
-            return Add(new LineItem(), label, x, y, color);
+            return Add(new LineItem(), label, y);
         }
 
         public PieItem AddPieSlice(double value, Color color, double displacement, string label)
         {
-            return Add(new PieItem(), label, null, new[] { value }, color);
+            return Add(new PieItem(), label, new[] { value });
         }
 
         public void AxisChange()
@@ -116,12 +114,10 @@ namespace ZedGraph
             return bitmap;
         }
 
-        private T Add<T>(T item, string label, double[] x, double[] y, Color color) where T : CurveItem
+        private T Add<T>(T item, string label, double[] y) where T : CurveItem
         {
             item.Label = label;
-            item.X = x;
             item.Y = y;
-            item.Color = color;
             CurveList.Add(item);
             return item;
         }

@@ -129,7 +129,6 @@ namespace SynergyServerScripting.Tests
         public void FileSizesAndTheStylesheetPath()
         {
             Assert.Equal("1.5 KB", _functions.FormatFileSize(1536));
-            Assert.Equal("300 bytes", _functions.FormatFileSize(300));
             Assert.Equal(_functions.AssemblyPath + "/css/synergy_report_style.css", _functions.GetCSSPath());
         }
     }

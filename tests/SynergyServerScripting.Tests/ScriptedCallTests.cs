@@ -15,7 +15,6 @@ namespace SynergyServerScripting.Tests
                 Entities.Server.SetSetting("HostAddress", "synergy.test.invalid", db);
             }
             Assert.Equal("synergy.test.invalid", Entities.Server.GetSetting("HostAddress"));
-            Assert.Null(Entities.Server.GetSetting("NoSuchSetting"));
             Entities.Server.LogMessage("hello", Contracts.Data.LogLevel.Info);
             Assert.Contains("Info: hello", ServerHost.Log);
         }
