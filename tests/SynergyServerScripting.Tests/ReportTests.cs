@@ -129,12 +129,14 @@ namespace SynergyServerScripting.Tests
         [Fact]
         public void AnEntityReportTransformsToAStoredFormatWithTheHelperFunctionsAndTheFileStore()
         {
+            System.IO.File.WriteAllText(Path.Combine(_output_dir, "job.html"), new string('x', 10000));
             Assert.True(Generate(new JobReport(), "job.html").Ok);
             string html = System.IO.File.ReadAllText(Path.Combine(_output_dir, "job.html"));
             Assert.Contains("<h1>Bridge 12</h1>", html);
             Assert.Contains("<p class=\"size\">1.5 KB</p>", html);
             Assert.Contains("<p class=\"params\">1;" + new XSLTHelperFunctions().AssemblyPath + "</p>", html);
             Assert.Contains("<p class=\"note\">From the file store</p>", html);
+            Assert.DoesNotContain("x", html.Substring(html.LastIndexOf("</html>")));
         }
 
         [Fact]
@@ -145,7 +147,8 @@ namespace SynergyServerScripting.Tests
             Assert.Equal("no job data", response.Message);
             Assert.False(System.IO.File.Exists(Path.Combine(_output_dir, "job.xml")));
 
-            Assert.True(Generate(new JobReport(), "job.pdf").Ok);
+            response = Generate(new JobReport(), "job.pdf");
+            Assert.Equal(new object[] { false, "No XSLT found for extension .pdf" }, new object[] { response.Ok, response.Message });
             Assert.False(System.IO.File.Exists(Path.Combine(_output_dir, "job.pdf")));
         }
 
@@ -155,9 +158,12 @@ namespace SynergyServerScripting.Tests
             var report = new TaskReport();
             Assert.Equal(new[] { ".html", ".xml" }, report.GetExtensions());
             var user = new PrimitiveScriptInput("CurrentUser", "The user running it", true, PrimitiveScriptInputType.IntegerList);
+            System.IO.File.WriteAllText(Path.Combine(_output_dir, "tasks.html"), new string('x', 10000));
             using (IDatabase db = Entities.Databases.Create())
             {
                 Assert.True(report.GenerateReport(new Dictionary<string, ScriptInput>() { { "CurrentUser", user } }, Path.Combine(_output_dir, "tasks.html"), db).Ok);
+                OperationResponse response = report.GenerateReport(new Dictionary<string, ScriptInput>() { { "CurrentUser", user } }, Path.Combine(_output_dir, "tasks.pdf"), db);
+                Assert.Equal(new object[] { false, "No XSLT found for extension .pdf" }, new object[] { response.Ok, response.Message });
             }
             ScriptInput tasks = report.inputs_seen["Tasks"];
             Assert.IsType<PrimitiveScriptInput>(tasks);
@@ -165,6 +171,7 @@ namespace SynergyServerScripting.Tests
             string html = System.IO.File.ReadAllText(Path.Combine(_output_dir, "tasks.html"));
             Assert.Contains("<h1>2 inputs</h1>", html);
             Assert.Contains("<p class=\"size\">2 KB</p>", html);
+            Assert.DoesNotContain("x", html.Substring(html.LastIndexOf("</html>")));
 
             using (IDatabase db = Entities.Databases.Create())
             {

@@ -111,7 +111,7 @@ namespace SynergyServerScripting.Reports
                 }
                 PerformTransform(output_file, tmpname, db);
             }
-            catch { }
+            catch(Exception ex) { return OperationResponse.Error(-1,ex.Message); }
             finally
             {
                 Contracts.IO.File.Delete(tmpname, false);
@@ -143,7 +143,7 @@ namespace SynergyServerScripting.Reports
             if(!string.IsNullOrWhiteSpace(xslt))
             {
                 var xslt_transformer = new XslCompiledTransform();
-                using(var output_stream = System.IO.File.OpenWrite(output_file))
+                using(var output_stream = System.IO.File.Create(output_file))
                 {
                     using(var input_stream = System.IO.File.OpenRead(xml_file))
                     {

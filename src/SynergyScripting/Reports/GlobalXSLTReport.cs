@@ -109,7 +109,7 @@ namespace SynergyServerScripting.Reports
                 }
                 PerformTransform(output_file, tmpname, db);
             }
-            catch { }
+            catch(Exception ex) { return OperationResponse.Error(-1,ex.Message); }
             finally
             {
                 Contracts.IO.File.Delete(tmpname, false);
@@ -141,7 +141,7 @@ namespace SynergyServerScripting.Reports
             if(!string.IsNullOrWhiteSpace(xslt))
             {
                 var xslt_transformer = new XslCompiledTransform();
-                using(var output_stream = System.IO.File.OpenWrite(output_file))
+                using(var output_stream = System.IO.File.Create(output_file))
                 {
                     using(var input_stream = System.IO.File.OpenRead(xml_file))
                     {
