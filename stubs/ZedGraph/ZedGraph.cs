@@ -1,6 +1,6 @@
 // Stand-in for the ZedGraph charting library (no registry serves it). A renderer is not rebuilt:
-// the pane keeps what the SDK's Graph class gives it and GetImage answers a blank bitmap of the asked
-// size and resolution; no chart is drawn.
+// the pane keeps what the SDK's Graph class gives it and GetImage answers a blank white bitmap of the
+// asked size and resolution; no chart is drawn.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -111,6 +111,10 @@ namespace ZedGraph
         {
             Bitmap bitmap = new Bitmap(width, height);
             bitmap.SetResolution(dpi, dpi);
+            using (Graphics g = Graphics.FromImage(bitmap))
+            {
+                g.Clear(Color.White);
+            }
             return bitmap;
         }
 

@@ -97,6 +97,7 @@ namespace SynergyServerScripting.Tests
                 Bitmap with_table = graph.SaveToBitmap(800, 600, 120);
                 Assert.Equal(new object[] { 800, 600, 120f }, new object[] { with_table.Width, with_table.Height, with_table.HorizontalResolution });
                 Assert.Equal(Color.FromArgb(0, 74, 128).ToArgb(), with_table.GetPixel(700, 10).ToArgb());
+                Assert.Equal(Color.White.ToArgb(), with_table.GetPixel(10, 590).ToArgb());
                 int drawn_rows = Enumerable.Range(60, 200).Count(y => with_table.GetPixel(700, y).A != 0);
                 Assert.True(drawn_rows > 0);
             }

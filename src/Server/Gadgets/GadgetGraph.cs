@@ -139,7 +139,7 @@ namespace SynergyServerScripting.Reports
             }
 
             int new_width = width - (int)(width * _dt.TableRatio);
-            int new_height = height - (int)(height * _dt.TableRatio);
+            int new_height = height;
 
             Bitmap bitmap = _graph.GraphPane.GetImage(new_width, new_height, dpi, anti_alias);
             Bitmap combinedBitmap = new Bitmap(width, height);
