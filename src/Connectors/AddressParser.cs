@@ -39,20 +39,20 @@ namespace SynergyServerScripting.Connectors
                 known_localities = _known_localities;
             }
 
-            Address synergy_adddress = new Address();
+            Address synergy_address = new Address();
 
             // Get all the address components by splitting it first by comma and newline and then by whitespace
             // The reason behind doing this is to get a list of possible combinations for locality, state name, state name abbreviation and postcode so 
             // that we can match it to account for the edge cases
-            LinkedList<string> adddress_components = new LinkedList<string>(BreakDownAddress(original_address));
+            LinkedList<string> address_components = new LinkedList<string>(BreakDownAddress(original_address));
 
             using (CancellationTokenSource cts = new CancellationTokenSource())
             {
-                int components_count = adddress_components.Count;
+                int components_count = address_components.Count;
                 Task<Locality>[] tasks = new Task<Locality>[components_count];
 
                 // Iterate through each components in the list and try to see if it matches the localities
-                LinkedListNode<string> current_node = adddress_components.First;
+                LinkedListNode<string> current_node = address_components.First;
                 for (int idx = 0; idx < components_count; ++idx)
                 {
                     LinkedListNode<string> local_current_node = current_node;
@@ -109,23 +109,23 @@ namespace SynergyServerScripting.Connectors
                     {
                         string[] address_parts = original_address_without_state.Split(new string[] { "\r\n", "\r", "\n" }, StringSplitOptions.RemoveEmptyEntries);
 
-                        synergy_adddress.address1 = address_parts[0];
+                        synergy_address.address1 = address_parts[0];
                         for (int i = 1; i < address_parts.Length; i++)
                         {
-                            if (string.IsNullOrWhiteSpace(synergy_adddress.address2))
+                            if (string.IsNullOrWhiteSpace(synergy_address.address2))
                             {
-                                synergy_adddress.address2 = address_parts[i].Trim(' ');
+                                synergy_address.address2 = address_parts[i].Trim(' ');
                             }
                             else
                             {
-                                synergy_adddress.address2 = synergy_adddress.address2 + ", " + address_parts[i].Trim(' ');
+                                synergy_address.address2 = synergy_address.address2 + ", " + address_parts[i].Trim(' ');
                             }
                         }
                     }
 
-                    synergy_adddress.suburb = locality.LocalityName;
-                    synergy_adddress.state = locality.StateName;
-                    synergy_adddress.country = locality.Country;
+                    synergy_address.suburb = locality.LocalityName;
+                    synergy_address.state = locality.StateName;
+                    synergy_address.country = locality.Country;
 
                     if (!string.IsNullOrWhiteSpace(locality.StateName))
                     {
@@ -133,14 +133,14 @@ namespace SynergyServerScripting.Connectors
                         string postcode_string = Regex.Match(original_address.Substring(original_address.IndexOf(locality.StateName) + locality.StateName.Length), @"\d+").Value;
                         if (!string.IsNullOrWhiteSpace(postcode_string))
                         {
-                            synergy_adddress.postcode = postcode_string;
+                            synergy_address.postcode = postcode_string;
                         }
                     }
                 }
                 else
                 {
                     // Hardcode the whole original address if we could not match it to anything (Aka Uncommon cases)
-                    synergy_adddress.address1 = original_address;
+                    synergy_address.address1 = original_address;
                 }
             }
 
@@ -150,22 +150,22 @@ namespace SynergyServerScripting.Connectors
             string default_country = Entities.Server.GetSetting("DefaultCountry");
 
             // Assign the defaults
-            if (string.IsNullOrWhiteSpace(synergy_adddress.suburb) && !string.IsNullOrWhiteSpace(default_locality))
+            if (string.IsNullOrWhiteSpace(synergy_address.suburb) && !string.IsNullOrWhiteSpace(default_locality))
             {
-                synergy_adddress.suburb = default_locality;
+                synergy_address.suburb = default_locality;
             }
 
-            if (string.IsNullOrWhiteSpace(synergy_adddress.state) && !string.IsNullOrWhiteSpace(default_state_or_region))
+            if (string.IsNullOrWhiteSpace(synergy_address.state) && !string.IsNullOrWhiteSpace(default_state_or_region))
             {
-                synergy_adddress.state = default_state_or_region;
+                synergy_address.state = default_state_or_region;
             }
 
-            if (string.IsNullOrWhiteSpace(synergy_adddress.country) && !string.IsNullOrWhiteSpace(default_country))
+            if (string.IsNullOrWhiteSpace(synergy_address.country) && !string.IsNullOrWhiteSpace(default_country))
             {
-                synergy_adddress.country = default_country;
+                synergy_address.country = default_country;
             }
 
-            return synergy_adddress;
+            return synergy_address;
         }
 
         /// <summary>
@@ -179,25 +179,25 @@ namespace SynergyServerScripting.Connectors
         {
             // A basic linear search through the known localities
             string component_value = current_address_components.Value.Trim(' ');
-            foreach (Locality localiy in known_localities)
+            foreach (Locality locality in known_localities)
             {
                 if (token.IsCancellationRequested)
                 {
                     return null;
                 }
 
-                if (component_value.Equals(localiy.LocalityName, StringComparison.OrdinalIgnoreCase))
+                if (component_value.Equals(locality.LocalityName, StringComparison.OrdinalIgnoreCase))
                 {
                     if (current_address_components.Next != null)
                     {
                         // Try to match for locality name, state name and country if it is available (3 tokens)
-                        if (!string.IsNullOrEmpty(localiy.StateName) || !string.IsNullOrEmpty(localiy.StateNameAbbr))
+                        if (!string.IsNullOrEmpty(locality.StateName) || !string.IsNullOrEmpty(locality.StateNameAbbr))
                         {
-                            if (localiy.IsStateMatched(current_address_components.Next.Value))
+                            if (locality.IsStateMatched(current_address_components.Next.Value))
                             {
-                                if (current_address_components.Next.Next != null && !string.IsNullOrEmpty(localiy.Country))
+                                if (current_address_components.Next.Next != null && !string.IsNullOrEmpty(locality.Country))
                                 {
-                                    if (localiy.Country.Equals(current_address_components.Next.Next.Value, StringComparison.OrdinalIgnoreCase))
+                                    if (locality.Country.Equals(current_address_components.Next.Next.Value, StringComparison.OrdinalIgnoreCase))
                                     {
                                         return new Locality(current_address_components.Value, current_address_components.Next.Value, "", current_address_components.Next.Next.Value);
                                     }
@@ -208,7 +208,7 @@ namespace SynergyServerScripting.Connectors
                                 }
                             }
                         }
-                        else if (!string.IsNullOrEmpty(localiy.Country) && localiy.Country.Equals(current_address_components.Next.Value, StringComparison.OrdinalIgnoreCase))
+                        else if (!string.IsNullOrEmpty(locality.Country) && locality.Country.Equals(current_address_components.Next.Value, StringComparison.OrdinalIgnoreCase))
                         {
                             return new Locality(current_address_components.Value, null, null, current_address_components.Next.Value);
                         }
@@ -219,16 +219,16 @@ namespace SynergyServerScripting.Connectors
                         return new Locality(current_address_components.Value, null, null, null);
                     }
                 }
-                else if (component_value.Equals(localiy.LocalityName + " " + localiy.StateNameAbbr, StringComparison.OrdinalIgnoreCase) ||
-                    component_value.Equals(localiy.LocalityName + " " + localiy.StateName, StringComparison.OrdinalIgnoreCase))
+                else if (component_value.Equals(locality.LocalityName + " " + locality.StateNameAbbr, StringComparison.OrdinalIgnoreCase) ||
+                    component_value.Equals(locality.LocalityName + " " + locality.StateName, StringComparison.OrdinalIgnoreCase))
                 {
                     // Try to match locality name and state name at the same time and country if it is available (2-3 tokens)
-                    string split_locality_name = current_address_components.Value.Substring(0, localiy.LocalityName.Length);
-                    string split_state_name = current_address_components.Value.Substring(localiy.LocalityName.Length + 1);
+                    string split_locality_name = current_address_components.Value.Substring(0, locality.LocalityName.Length);
+                    string split_state_name = current_address_components.Value.Substring(locality.LocalityName.Length + 1);
 
-                    if (current_address_components.Next != null && !string.IsNullOrEmpty(localiy.Country))
+                    if (current_address_components.Next != null && !string.IsNullOrEmpty(locality.Country))
                     {
-                        if (localiy.Country.Equals(current_address_components.Next.Value, StringComparison.OrdinalIgnoreCase))
+                        if (locality.Country.Equals(current_address_components.Next.Value, StringComparison.OrdinalIgnoreCase))
                         {
                             return new Locality(split_locality_name, split_state_name, null, current_address_components.Next.Value);
                         }
@@ -238,11 +238,11 @@ namespace SynergyServerScripting.Connectors
                         return new Locality(split_locality_name, split_state_name, null, null);
                     }
                 }
-                else if (component_value.Equals(localiy.LocalityName + " " + localiy.Country, StringComparison.OrdinalIgnoreCase))
+                else if (component_value.Equals(locality.LocalityName + " " + locality.Country, StringComparison.OrdinalIgnoreCase))
                 {
                     // Try to match locality name and country at the same time (2 tokens)
-                    string split_locality_name = current_address_components.Value.Substring(0, localiy.LocalityName.Length);
-                    string split_country = current_address_components.Value.Substring(localiy.LocalityName.Length + 1);
+                    string split_locality_name = current_address_components.Value.Substring(0, locality.LocalityName.Length);
+                    string split_country = current_address_components.Value.Substring(locality.LocalityName.Length + 1);
 
                     return new Locality(split_locality_name, null, null, split_country);
                 }

@@ -175,7 +175,7 @@ namespace SynergyServerScripting.Reports
                 float row_height = Math.Max(data_size.Height, label_size.Height) + 5;
                 float border_width = _dt.BorderPen.Width;
 
-                float title_heigth = Math.Max(measure_g.MeasureString("M", _dt.TitleFont).Height, 50);
+                float title_height = Math.Max(measure_g.MeasureString("M", _dt.TitleFont).Height, 50);
 
                 g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
                 StringFormat center_format = new StringFormat();
@@ -186,12 +186,12 @@ namespace SynergyServerScripting.Reports
                 {
                     using (Brush title_foreground_brush = new SolidBrush(_dt.TitleForegroundColour))
                     {
-                        g.FillRectangle(title_background_brush, new RectangleF(table_x, 0, table_width - 2, title_heigth));
-                        g.DrawString(_dt.Title, _dt.TitleFont, title_foreground_brush, new RectangleF(table_x, 0, table_width - 2, title_heigth), center_format);
+                        g.FillRectangle(title_background_brush, new RectangleF(table_x, 0, table_width - 2, title_height));
+                        g.DrawString(_dt.Title, _dt.TitleFont, title_foreground_brush, new RectangleF(table_x, 0, table_width - 2, title_height), center_format);
                     }
                 }
 
-                y += title_heigth;
+                y += title_height;
 
                 if (_graph_data_sets.Count == 0) { return; }
 

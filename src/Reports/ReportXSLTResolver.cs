@@ -40,15 +40,15 @@ namespace SynergyServerScripting.Reports
         {
             using (IDatabase db = Entities.Databases.Create())
             {
-                Uri uri2 = base.ResolveUri(baseUri, relativeUri);
-                if (uri2.IsFile)
+                Uri resolved_uri = base.ResolveUri(baseUri, relativeUri);
+                if (resolved_uri.IsFile)
                 {
-                    if (!Contracts.IO.File.Exists(Contracts.General.GetPathWithQueryAndFragment(uri2)))
+                    if (!Contracts.IO.File.Exists(Contracts.General.GetPathWithQueryAndFragment(resolved_uri)))
                     {
-                        string path2 = Contracts.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, relativeUri);
-                        if (Contracts.IO.File.Exists(path2))
+                        string app_path = Contracts.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, relativeUri);
+                        if (Contracts.IO.File.Exists(app_path))
                         {
-                            return new Uri("file://" + path2, UriKind.Absolute);
+                            return new Uri("file://" + app_path, UriKind.Absolute);
                         }
                     }
                     else
@@ -59,17 +59,17 @@ namespace SynergyServerScripting.Reports
 
                 try
                 {
-                    if (uri2.Scheme.ToLower() != "synergy12d")
+                    if (resolved_uri.Scheme.ToLower() != "synergy12d")
                     {
-                        return uri2; // other kind of incorrect uri
+                        return resolved_uri; // other kind of incorrect uri
                     }
 
-                    string file_name = Contracts.IO.Path.GetFileName(Contracts.General.GetPathWithQueryAndFragment(uri2));
-                    FoundFolderResult found_folder = Entities.Folder.GetFolderIDFromURIPath(uri2.ToString(), null, db);
+                    string file_name = Contracts.IO.Path.GetFileName(Contracts.General.GetPathWithQueryAndFragment(resolved_uri));
+                    FoundFolderResult found_folder = Entities.Folder.GetFolderIDFromURIPath(resolved_uri.ToString(), null, db);
                     if (!found_folder.success)
                     {
                         _logger.LogMessage("Unable to resolve uri " + file_name, LogLevel.Info);
-                        return uri2;
+                        return resolved_uri;
                     }
 
                     EntityID folder_id = found_folder.folder_id;
@@ -77,7 +77,7 @@ namespace SynergyServerScripting.Reports
                     if (file_id == null)
                     {
                         _logger.LogMessage("Unable to find file " + file_name, LogLevel.Info);
-                        return uri2;
+                        return resolved_uri;
                     }
                     string path = Entities.FileStore.RetrieveTempFileFromStore(file_id, db);
                     _temp_files.Add(path);
@@ -86,7 +86,7 @@ namespace SynergyServerScripting.Reports
                 catch (Exception ex)
                 {
                     _logger.LogMessage("Error attempting to resolve xml reference, " + ex.Message, LogLevel.Error);
-                    return uri2; // other kind of incorrect uri
+                    return resolved_uri; // other kind of incorrect uri
                 }
             }
         }

@@ -147,11 +147,11 @@ namespace SynergyServerScripting.Reports
                 {
                     if ((ms == null) || (ms.Length == 0)) { return "No preview"; }
 
-                    using (var ms1 = new System.IO.MemoryStream())
+                    using (var preview_copy = new System.IO.MemoryStream())
                     {
-                        ms.CopyTo(ms1);
+                        ms.CopyTo(preview_copy);
 
-                        string img_data = Convert.ToBase64String(ms1.ToArray());
+                        string img_data = Convert.ToBase64String(preview_copy.ToArray());
 
                         return String.Format("<IMG width=\"{0}%\" src=\"data:image/jpg;base64,{1}\"/>", size * 100, img_data);
                     }
@@ -275,23 +275,23 @@ namespace SynergyServerScripting.Reports
             }
 
             var file_info = Entities.File.GetFileInfo(file_id, true, db);
-            FileRetrieval retrival = null;
+            FileRetrieval retrieval = null;
             try
             {
                 string error;
-                if (!Entities.FileStore.RetrieveFileFromStore(Entities.FileStore.GetLatestStoredFileChange(file_id, file_info.version, db), db, out retrival, out error))
+                if (!Entities.FileStore.RetrieveFileFromStore(Entities.FileStore.GetLatestStoredFileChange(file_id, file_info.version, db), db, out retrieval, out error))
                 {
                     throw new Exception(error);
                 }
 
-                string img_data = Convert.ToBase64String(File.ReadAllBytes(retrival.path_to_file));
+                string img_data = Convert.ToBase64String(File.ReadAllBytes(retrieval.path_to_file));
                 return String.Format("<IMG src=\"data:image/jpg;base64,{0}\">", img_data);
             }
             finally
             {
-                if ((retrival != null) && (retrival.delete_after))
+                if ((retrieval != null) && (retrieval.delete_after))
                 {
-                    File.Delete(retrival.path_to_file, false);
+                    File.Delete(retrieval.path_to_file, false);
                 }
             }
         }
