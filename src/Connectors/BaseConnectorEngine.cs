@@ -311,9 +311,7 @@ namespace SynergyServerScripting.Connectors
 
 		public ILease GetLease()
 		{
-			var lease_time = (ILease)GetLifetimeService();
-
-			return lease_time;
+			return (ILease)GetLifetimeService();
 		}
 
 		public abstract ModelRoot MyExtractData();

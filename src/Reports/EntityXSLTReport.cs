@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
 using System.IO;
-using System.Collections.Generic;
 using Contracts.Data;
 using Contracts.Databases;
 using Contracts.Responses;

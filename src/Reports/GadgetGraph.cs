@@ -145,8 +145,6 @@ namespace SynergyServerScripting.Reports
             Bitmap combinedBitmap = new Bitmap(width, height);
             combinedBitmap.SetResolution(dpi, dpi);
 
-            Font titleFont = new Font(SystemFonts.CaptionFont.FontFamily, 18);
-
             using (Graphics g = Graphics.FromImage(combinedBitmap))
             {
                 g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;

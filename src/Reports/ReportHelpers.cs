@@ -447,8 +447,6 @@ table {
 
         public static string GetReportStyles()
         {
-            string style = DEFAULT_STYLE;
-
             string general_storage = Server.GetSetting("GeneralStorage");
 
             if(general_storage == null)
@@ -457,7 +455,7 @@ table {
             }
             else { }
 
-            return ReadOrCreateFile(Contracts.IO.Path.Combine(general_storage, "ReportStyle"), style);
+            return ReadOrCreateFile(Contracts.IO.Path.Combine(general_storage, "ReportStyle"), DEFAULT_STYLE);
         }
 
         static string ReadOrCreateFile(string path, string file_default)
