@@ -50,20 +50,23 @@ namespace SynergyServerScripting.Connectors
             {
                 int components_count = address_components.Count;
                 Task<Locality>[] tasks = new Task<Locality>[components_count];
+                CancellationTokenSource[] sources = new CancellationTokenSource[components_count]; // Each source is linked to the previous component's one
 
                 // Iterate through each components in the list and try to see if it matches the localities
                 LinkedListNode<string> current_node = address_components.First;
                 for (int idx = 0; idx < components_count; ++idx)
                 {
                     LinkedListNode<string> local_current_node = current_node;
+                    CancellationTokenSource local_cts = sources[idx] = idx == 0 ? cts : CancellationTokenSource.CreateLinkedTokenSource(sources[idx - 1].Token);
                     tasks[idx] = System.Threading.Tasks.Task.Factory.StartNew(() =>
                     {
-                        return GetLocality(local_current_node, known_localities, cts.Token);
+                        return GetLocality(local_current_node, known_localities, local_cts.Token);
                     }).ContinueWith((l) =>
                     {
                         if (l.Result != null)
                         {
-                            cts.Cancel();
+                            // A match stops the search on the later components only, so the first matching component wins
+                            local_cts.Cancel();
                         }
 
                         return l.Result;
@@ -73,6 +76,10 @@ namespace SynergyServerScripting.Connectors
                 }
 
                 System.Threading.Tasks.Task.WaitAll(tasks);
+                foreach (CancellationTokenSource linked_cts in sources.Skip(1))
+                {
+                    linked_cts.Dispose();
+                }
 
                 // Finds where the result has been successfully parsed
                 int success_idx = Array.FindIndex(tasks, t => t.Result != null);
@@ -102,7 +109,7 @@ namespace SynergyServerScripting.Connectors
                     }
 
                     // Remove the locality and what is after it located in the original address 
-                    original_address_without_state = original_address_without_state.Substring(0, original_address.LastIndexOf(locality.LocalityName)).TrimEnd(' ', ',');
+                    original_address_without_state = original_address_without_state.Substring(0, original_address_without_state.LastIndexOf(locality.LocalityName)).TrimEnd(' ', ',');
 
                     // If after those edits we still have a remaining string then the first line is address1 and the rest is address2
                     if (!string.IsNullOrWhiteSpace(original_address_without_state))
@@ -173,7 +180,7 @@ namespace SynergyServerScripting.Connectors
         /// </summary>
         /// <param name="current_address_components">the current linked list node which represents the current address component that we are looking at</param>
         /// <param name="known_localities">The list of known localities to match against</param>
-        /// <param name="token">Token used to stop the search once another component has matched</param>
+        /// <param name="token">Token used to stop the search once this or an earlier component has matched</param>
         /// <returns>The Locality</returns>
         private static Locality GetLocality(LinkedListNode<string> current_address_components, List<Locality> known_localities, CancellationToken token = default(CancellationToken))
         {

@@ -14,6 +14,7 @@ namespace SynergyServerScripting.Tests
         {
             new Locality("Springfield", "Victoria", "VIC", null),
             new Locality("Riverton", null, null, "New Zealand"),
+            new Locality("Wales", "New South Wales", "NSW", null),
         };
 
         private static string Describe(Address address)
@@ -40,6 +41,20 @@ namespace SynergyServerScripting.Tests
             Assert.Equal("7 High St||Riverton|||New Zealand",
                 Describe(AddressParser.ParseAddress("7 High St, Riverton, New Zealand", _localities)));
             Assert.Equal("PO Box 9, Nowhere|||||", Describe(AddressParser.ParseAddress("PO Box 9, Nowhere", _localities)));
+            Assert.Equal("1 High St||Wales|New South Wales|2000|",
+                Describe(AddressParser.ParseAddress("1 High St, Wales, New South Wales 2000", _localities)));
+        }
+
+        [Fact]
+        public void TheFirstMatchingComponentWinsHoweverLongItsSearchTakes()
+        {
+            var localities = new List<Locality>() { new Locality("Perth", "Western Australia", "WA", null) };
+            for (int i = 0; i < 300000; i++)
+            {
+                localities.Add(new Locality("Town " + (i % 100), "Western Australia", "WA", null));
+            }
+            localities.Add(new Locality("Subiaco", "Western Australia", "WA", null));
+            Assert.Equal("||Subiaco|WA||", Describe(AddressParser.ParseAddress("Subiaco WA, Perth", localities)));
         }
 
         [Fact]
