@@ -167,15 +167,19 @@ namespace SynergyServerScripting.Reports
                                     var func = new XSLTHelperFunctions();
                                     args.AddParam("working_dir","",func.AssemblyPath);
 
-                                    string curr_path = Environment.CurrentDirectory;
-                                    Environment.CurrentDirectory = func.AssemblyPath;
-                                    try
+                                    // The current directory is the process's: one transform at a time runs in the assembly's folder
+                                    lock (ReportXSLTResolver._current_directory_lock)
                                     {
-                                        xslt_transformer.Transform(reader, args, output_stream);
-                                    }
-                                    finally
-                                    {
-                                        Environment.CurrentDirectory = curr_path;                            
+                                        string curr_path = Environment.CurrentDirectory;
+                                        Environment.CurrentDirectory = func.AssemblyPath;
+                                        try
+                                        {
+                                            xslt_transformer.Transform(reader, args, output_stream);
+                                        }
+                                        finally
+                                        {
+                                            Environment.CurrentDirectory = curr_path;                            
+                                        }
                                     }
                                 }
                             }
@@ -183,6 +187,8 @@ namespace SynergyServerScripting.Reports
                     }                    
                 }                
             }
+            else
+                throw new Exception("No XSLT found for extension " + ext);
         }
         #endregion
 

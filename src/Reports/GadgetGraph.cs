@@ -156,6 +156,7 @@ namespace SynergyServerScripting.Reports
                     DrawDataTable(combinedBitmap.Height, bitmap.Width, (int)(combinedBitmap.Width * _dt.TableRatio), g);
                 }
             }
+            bitmap.Dispose();
             return combinedBitmap;
         }
 
@@ -188,6 +189,7 @@ namespace SynergyServerScripting.Reports
                         g.DrawString(_dt.Title, _dt.TitleFont, title_foreground_brush, new RectangleF(table_x, 0, table_width - 2, title_height), center_format);
                     }
                 }
+                center_format.Dispose();
 
                 y += title_height;
 
@@ -206,9 +208,11 @@ namespace SynergyServerScripting.Reports
                 {
                     using (Brush brush_data_colour = new SolidBrush(_dt.DataColour))
                     {
-                        for (int i = 0; i < _graph.GraphPane.XAxis.Scale.TextLabels.Length; i++)
+                        // Without x-axis labels, a row for each value of the first data set, unlabelled
+                        string[] labels = _graph.GraphPane.XAxis.Scale.TextLabels ?? new string[_graph_data_sets[_data_set_order[0]].Length];
+                        for (int i = 0; i < labels.Length; i++)
                         {
-                            string label = _graph.GraphPane.XAxis.Scale.TextLabels[i];
+                            string label = labels[i];
                             x = table_x;
 
                             //Row border and right edge
@@ -233,6 +237,7 @@ namespace SynergyServerScripting.Reports
                         }
                     }
                 }
+                center_left.Dispose();
             }
         }
 

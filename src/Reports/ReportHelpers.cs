@@ -455,7 +455,7 @@ table {
             }
             else { }
 
-            return ReadOrCreateFile(Contracts.IO.Path.Combine(general_storage, "ReportStyle"), DEFAULT_STYLE);
+            return ReadOrCreateFile(Contracts.IO.Path.Combine(general_storage, "ReportStyle"), DEFAULT_STYLE.Replace("$LinkStyle", LINK_STYLE));
         }
 
         static string ReadOrCreateFile(string path, string file_default)

@@ -13,6 +13,7 @@ namespace SynergyServerScripting.Reports
     /// </summary>
     internal class ReportXSLTResolver : XmlUrlResolver, IDisposable
     {
+        internal static readonly object _current_directory_lock = new object(); // Held by a report while its transform runs in the assembly's folder
         private ILogger _logger;
         private List<string> _temp_files = new List<string>();
 

@@ -101,6 +101,14 @@ namespace SynergyServerScripting.Tests
                 int drawn_rows = Enumerable.Range(60, 200).Count(y => with_table.GetPixel(700, y).A != 0);
                 Assert.True(drawn_rows > 0);
             }
+
+            using (var graph = new Graph())
+            {
+                graph.AddPieSegment("Open", "Open", 0.25, Color.Red);
+                graph.DataTable.Visible = true;
+                Bitmap with_table = graph.SaveToBitmap(800, 600, 120);
+                Assert.True(Enumerable.Range(60, 200).Count(y => with_table.GetPixel(700, y).A != 0) > 0);
+            }
         }
 
         [Fact]

@@ -23,6 +23,7 @@ namespace SynergyServerScripting.Tests
             Assert.Contains("{HeaderLogo}", start);
             Assert.Equal(start, System.IO.File.ReadAllText(Storage("StartOfReport")));
             Assert.Contains(".synergy_table", ReportHelpers.GetReportStyles());
+            Assert.Contains("color: #699BE2;", ReportHelpers.GetReportStyles());
             Assert.True(System.IO.File.Exists(Storage("ReportStyle")));
 
             System.IO.File.WriteAllText(Storage("EndOfReport"), "<footer>{FooterLogo}</footer>");

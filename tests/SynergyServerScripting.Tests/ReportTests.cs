@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using System.Threading;
 using System.Xml;
 using Contracts.Data;
 using Contracts.Databases;
@@ -26,6 +27,12 @@ namespace SynergyServerScripting.Tests
       <xsl:call-template name='note'/>
     </body></html>
   </xsl:template>
+</xsl:stylesheet>";
+
+        private const string SLOW_XSLT = @"<xsl:stylesheet version='1.0' xmlns:xsl='http://www.w3.org/1999/XSL/Transform' xmlns:msxsl='urn:schemas-microsoft-com:xslt' xmlns:wait='urn:wait'>
+  <msxsl:script language='C#' implements-prefix='wait'>public string For(double ms) { System.Threading.Thread.Sleep((int)ms); return ""waited""; }</msxsl:script>
+  <xsl:output method='text'/>
+  <xsl:template match='/'><xsl:value-of select='wait:For(1500)'/></xsl:template>
 </xsl:stylesheet>";
 
         private const string COMMON_XSL = @"<xsl:stylesheet version='1.0' xmlns:xsl='http://www.w3.org/1999/XSL/Transform'>
@@ -150,6 +157,38 @@ namespace SynergyServerScripting.Tests
             response = Generate(new JobReport(), "job.pdf");
             Assert.Equal(new object[] { false, "No XSLT found for extension .pdf" }, new object[] { response.Ok, response.Message });
             Assert.False(System.IO.File.Exists(Path.Combine(_output_dir, "job.pdf")));
+
+            Execute("INSERT INTO ReportFormat (ReportType, Extension, XSLT) VALUES ('Job summary', '.txt', ' ')");
+            response = Generate(new JobReport(), "job.txt");
+            Assert.Equal(new object[] { false, "No XSLT found for extension .txt" }, new object[] { response.Ok, response.Message });
+        }
+
+        [Fact]
+        public void ReportsTransformingTogetherLeaveTheCurrentDirectoryAsTheyFoundIt()
+        {
+            Execute("INSERT INTO ReportFormat (ReportType, Extension, XSLT) VALUES ('Job summary', '.txt', ?)", SLOW_XSLT);
+            string curr_path = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = _output_dir;
+            try
+            {
+                var entity_report = System.Threading.Tasks.Task.Run(() => Generate(new JobReport(), "job.txt"));
+                SpinWait.SpinUntil(() => Environment.CurrentDirectory != _output_dir || entity_report.IsCompleted);
+                var global_report = System.Threading.Tasks.Task.Run(() =>
+                {
+                    using (IDatabase db = Entities.Databases.Create())
+                    {
+                        var user = new PrimitiveScriptInput("CurrentUser", "", true, PrimitiveScriptInputType.IntegerList);
+                        return new TaskReport().GenerateReport(new Dictionary<string, ScriptInput>() { { "CurrentUser", user } }, Path.Combine(_output_dir, "tasks.txt"), db);
+                    }
+                });
+                Assert.True(entity_report.Result.Ok && global_report.Result.Ok);
+                Assert.Equal(_output_dir, Environment.CurrentDirectory);
+                Assert.Equal("waited", System.IO.File.ReadAllText(Path.Combine(_output_dir, "tasks.txt")));
+            }
+            finally
+            {
+                Environment.CurrentDirectory = curr_path;
+            }
         }
 
         [Fact]
@@ -164,6 +203,9 @@ namespace SynergyServerScripting.Tests
                 Assert.True(report.GenerateReport(new Dictionary<string, ScriptInput>() { { "CurrentUser", user } }, Path.Combine(_output_dir, "tasks.html"), db).Ok);
                 OperationResponse response = report.GenerateReport(new Dictionary<string, ScriptInput>() { { "CurrentUser", user } }, Path.Combine(_output_dir, "tasks.pdf"), db);
                 Assert.Equal(new object[] { false, "No XSLT found for extension .pdf" }, new object[] { response.Ok, response.Message });
+                Execute("INSERT INTO ReportFormat (ReportType, Extension, XSLT) VALUES ('Job summary', '.txt', '')");
+                response = report.GenerateReport(new Dictionary<string, ScriptInput>() { { "CurrentUser", user } }, Path.Combine(_output_dir, "tasks.txt"), db);
+                Assert.Equal(new object[] { false, "No XSLT found for extension .txt" }, new object[] { response.Ok, response.Message });
             }
             ScriptInput tasks = report.inputs_seen["Tasks"];
             Assert.IsType<PrimitiveScriptInput>(tasks);
